@@ -56,6 +56,23 @@ namespace MivoTo
             openPPT(FileUtils.decodeFile(filename, extName, 100));
             
         }
+        /// <summary>
+        /// Starts PowerPoint, opens the file and runs its slide show over panelPPTView.
+        /// presentationClose, subscribed here, closes the form when the presentation closes.
+        /// </summary>
+        private void openPPT(string filePath)
+        {
+            application = new ApplicationClass();
+            application.PresentationClose += new EApplication_PresentationCloseEventHandler(presentationClose);
+            persentation = application.Presentations.Open(filePath);
+            sss = persentation.SlideShowSettings;
+            ssw = sss.Run();
+            ssw.Width = panelPPTView.Width * MachineUtil.displayRate / 2;
+            ssw.Height = panelPPTView.Height * MachineUtil.displayRate / 2;
+            ssw.Left = 0;
+            ssw.Top = 0;
+        }
+
         private void CoursePPTPlayForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             

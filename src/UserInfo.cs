@@ -1,0 +1,8 @@
+namespace MivoTo
+{
+    class UserInfo
+    {
+        //用户编号
+        public int operid;
+    }
+}
