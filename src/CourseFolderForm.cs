@@ -16,9 +16,8 @@ namespace MivoTo
         /// </summary>
         private JObject root = null;
         /// <summary>
-        /// Merged template, built by changeTemplate from the node templates along currentNodes.
-        /// Once set it is kept, and later levels only overwrite the keys they give a non-empty
-        /// value for.
+        /// Merged template, built anew by changeTemplate from the node templates along
+        /// currentNodes. It is a copy, so no node's own template is changed.
         /// </summary>
         private JObject template = null;
         /// <summary>
@@ -203,6 +202,7 @@ namespace MivoTo
         
         //改变模板
         private void changeTemplate() {
+            template = null;
             // Walks from the root to the current folder, so deeper templates override shallower
             // ones key by key. Empty-string values never override.
             for (int i = 0; i < currentNodes.Count; i++)
@@ -223,7 +223,7 @@ namespace MivoTo
                 }
                 else
                 {
-                    template = nodeTemplate;
+                    template = nodeTemplate == null ? null : (JObject)nodeTemplate.DeepClone();
                 }
             }
         }
@@ -426,9 +426,8 @@ namespace MivoTo
                 if (subFolds != null)
                 {
                     // Computes the first row below all the folders, counting every folder rather
-                    // than only those on this page. When j is 0, the reset inside the loop below
-                    // overwrites this value.
-                    topStart = ((1 + (subFolds.Count-1) / colsize) * (foldHeigth + rowspan)) + startTop;
+                    // than only those on this page. The files' rows start from it.
+                    startTop = ((1 + (subFolds.Count-1) / colsize) * (foldHeigth + rowspan)) + startTop;
                     leftStart = startLeft;
                 }
 
@@ -443,10 +442,9 @@ namespace MivoTo
                     
 
                     Button fileBtn = new Button();
-                    // The presence of a per-file size key is checked on the file, but the size
-                    // itself is read from the template.
-                    fileBtn.Width = file["btnwidth"] == null ? foldWidth : Int32.Parse(template["btnwidth"].ToString());
-                    fileBtn.Height = file["btnheight"] == null ? foldHeigth : Int32.Parse(template["btnheight"].ToString());
+                    // A file's own size keys override the template's.
+                    fileBtn.Width = file["btnwidth"] == null ? foldWidth : Int32.Parse(file["btnwidth"].ToString());
+                    fileBtn.Height = file["btnheight"] == null ? foldHeigth : Int32.Parse(file["btnheight"].ToString());
                     fileBtn.Top = topStart;
                     fileBtn.Left = j % colsize * (foldWidth + colspan) + leftStart;
                     int submeTemplateBtnType = file["btnType"] == null ? btnType : Int32.Parse(file["btnType"].ToString());
@@ -541,9 +539,8 @@ namespace MivoTo
                         btn.Width = innerwidth;
                         btn.Height = btn.Width;
                     }
-                    // Subtracting btn.Width right-aligns each dot to its slot. Because dot widths
-                    // differ, the current dot shifts 7px further left.
-                    btn.Left = starleft + ((i) * width - btn.Width );
+                    // Each dot is centred on its slot, whatever its width.
+                    btn.Left = starleft + ((i) * width - btn.Width / 2);
                     btn.Top = topStart - btn.Height/2;
                     btn.BringToFront();
                     panel1.Controls.Add(btn);
