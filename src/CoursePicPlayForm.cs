@@ -42,13 +42,16 @@ namespace MivoTo
 
         private void CoursePicPlayForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The image holds the decoded copy open, so it is released before the copy is wiped.
+            picbView.Image.Dispose();
             FileUtils.removeDecodeFile(filename, extName);
         }
 
         private void openPic(string filePath)
         {
-            // Image.FromFile keeps the file open for as long as the image exists.
-            picbView.Image = System.Drawing.Image.FromFile(filePath);
+            // Image.FromFile keeps the file open for as long as the image exists. The path from
+            // the data folder has Windows separators, which only Windows reads as such.
+            picbView.Image = System.Drawing.Image.FromFile(filePath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
 
         private void btnClose_Click(object sender, EventArgs e)

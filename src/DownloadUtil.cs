@@ -88,6 +88,7 @@ namespace MivoTo
             {
                 file.Directory.Create();
             }
+            FileStream downloadFile = null;
             try
             {
                 if (File.Exists(downloadPath))
@@ -95,7 +96,6 @@ namespace MivoTo
                     return downloadPath;
                 }
 
-                FileStream downloadFile = null;
                 // An existing .cfg is appended to, and the request asks only for the bytes after
                 // its current length. This resumes an interrupted download.
                 if (File.Exists(tempDownloadPath))
@@ -140,7 +140,12 @@ namespace MivoTo
             }
             catch (Exception args)
             {
-                // On failure the .cfg file stays in place, so the next call resumes from it.
+                // On failure the .cfg file is closed and stays in place, so the next call resumes
+                // from it.
+                if (downloadFile != null)
+                {
+                    downloadFile.Close();
+                }
                 return "";
             }
             return downloadPath;

@@ -132,5 +132,49 @@ namespace MivoTo.Tests
             Assert.Equal(new[] { form.Width / 2 - 30, form.Width / 2 + 30 }, dots.Select(d => d.Left + d.Width / 2));
             Assert.All(dots, d => Assert.Equal(750, d.Top + d.Height / 2));
         }
+        [Fact]
+        public void FileAlreadyInDataOpensInItsPlayer()
+        {
+            Stored("sample.png");
+            CourseFolderForm form = Show();
+            Open(form, "图片");
+            Open(form, "示例图片");
+            Assert.Single(Application.OpenForms.OfType<CoursePicPlayForm>());
+        }
+
+        [Fact]
+        public void DownloadButtonListsEveryFileAndFetchesTheMissingOnes()
+        {
+            Stored("sample.png");
+            CourseFolderForm form = Show();
+            string[] before = null, after = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                timer.Stop();
+                ResourceDownloadForm dialog = Application.OpenForms.OfType<ResourceDownloadForm>().Single();
+                ListView list = Get<ListView>(dialog, "lvFiles");
+                before = list.Items.Cast<ListViewItem>().Select(i => i.Text + i.SubItems[1].Text).ToArray();
+                Click(dialog, "btnDownload");
+                after = list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).Distinct().ToArray();
+                dialog.Close();
+            };
+            timer.Start();
+            Click(form, "btnSetting");
+
+            Assert.Equal(9, before.Length);
+            Assert.Equal(new[] { "示例图片已下载", "示例演示文稿未下载" }, before.Take(2));
+            Assert.Equal(new[] { "已下载" }, after);
+            Assert.Equal(File.ReadAllBytes(Served("hello.exe")), File.ReadAllBytes(DataPath("course/hello.exe")));
+        }
+
+        [Fact]
+        public void ClosingMainWindowLogsOutCurrentUser()
+        {
+            CourseFolderForm form = Show();
+            MachineUtil.userInfo = new UserInfo { operid = 7 };
+            form.Close();
+            Assert.Null(MachineUtil.userInfo);
+        }
     }
 }

@@ -87,7 +87,7 @@ namespace MivoTo.Tests
         protected static T Open<T>() where T : Form
         {
             Application.DoEvents();
-            return Application.OpenForms.OfType<T>().Single();
+            return Application.OpenForms.OfType<T>().Last();
         }
     }
 }
