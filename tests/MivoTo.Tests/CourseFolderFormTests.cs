@@ -72,7 +72,9 @@ namespace MivoTo.Tests
         [Fact]
         public void StartWithHostUnreachableShowsKeptCopy()
         {
-            Assert.Equal(new[] { "甲", "乙", "丙", "丁", "戊", "文件" }, Captions(ShowKept(LayoutTree)));
+            Show().Close();
+            SetHost(NoHost);
+            Assert.Equal(RootCaptions, Captions(Show()));
         }
 
         [Fact]
