@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using MivoTo.src.service;
@@ -8,12 +7,6 @@ namespace MivoTo
 {
     public partial class ResourceDownloadForm : Form
     {
-        /// <summary>
-        /// Every file of the tree with a non-empty file_path, in list order, as the path from its
-        /// first "/" that openFile uses.
-        /// </summary>
-        private List<string> filePaths = new List<string>();
-
         public ResourceDownloadForm()
         {
             InitializeComponent();
@@ -38,8 +31,9 @@ namespace MivoTo
                         filePath = filePath.Substring(filePath.IndexOf("/"));
                         ListViewItem item = new ListViewItem(file["info_name"].ToString());
                         item.SubItems.Add(FileUtils.isResLocalExists(filePath, true) == null ? "未下载" : "已下载");
+                        // The path from its first "/", as openFile uses it.
+                        item.Tag = filePath;
                         lvFiles.Items.Add(item);
-                        filePaths.Add(filePath);
                     }
                 }
             }
@@ -56,12 +50,12 @@ namespace MivoTo
         //下载所有未下载的文件
         private void btnDownload_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < filePaths.Count; i++)
+            foreach (ListViewItem item in lvFiles.Items)
             {
-                ListViewItem.ListViewSubItem state = lvFiles.Items[i].SubItems[1];
+                ListViewItem.ListViewSubItem state = item.SubItems[1];
                 if (state.Text != "已下载")
                 {
-                    state.Text = FileUtils.getResLocalPath(filePaths[i], true) == "" ? "下载失败" : "已下载";
+                    state.Text = FileUtils.getResLocalPath((string)item.Tag, true) == "" ? "下载失败" : "已下载";
                     lvFiles.Refresh();
                 }
             }
