@@ -13,7 +13,7 @@ display=$(mktemp)
 Xvfb -displayfd 3 -screen 0 1280x1024x24 3>"$display" >/dev/null 2>&1 &
 xvfb=$!
 trap 'kill $xvfb 2>/dev/null; rm -f "$display"' EXIT
-for i in $(seq 100); do [ -s "$display" ] && break; sleep 0.1; done
+for i in $(seq 300); do [ -s "$display" ] && break; sleep 0.1; done
 export DISPLAY=:$(cat "$display") MONO_IOMAP=all
 nginx -p "$PWD/stubs" -c nginx.conf -s stop 2>/dev/null && sleep 1 || true
 nginx -p "$PWD/stubs" -c nginx.conf
