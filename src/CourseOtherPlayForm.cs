@@ -61,6 +61,8 @@ namespace MivoTo
                 myProcess.StartInfo.CreateNoWindow = true;
                 // Needed for Exited to fire, so that the form closes when the viewer quits.
                 myProcess.EnableRaisingEvents = true;
+                // Exited is raised on the form's own thread, where Close may be called.
+                myProcess.SynchronizingObject = this;
                 myProcess.Exited += new EventHandler(process_Exited);
                 myProcess.Start();
                 flag = true;
@@ -75,9 +77,6 @@ namespace MivoTo
 
         private void process_Exited(object sender, EventArgs e)
         {
-            // Exited is raised on a worker thread. This line turns off the cross-thread check so
-            // that Close can be called from there.
-            Control.CheckForIllegalCrossThreadCalls = false;
             this.Close();
         }
 

@@ -1,7 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using AxShockwaveFlashObjects;
 using Microsoft.Office.Interop.PowerPoint;
@@ -113,12 +115,15 @@ namespace MivoTo.Tests
         public void ExeRunsProgramAndClosesWhenItExits()
         {
             CourseOtherPlayForm form = Play<CourseOtherPlayForm>("hello.exe", "exe");
+            Thread exitedOn = null;
+            Get<Process>(form, "myProcess").Exited += delegate { exitedOn = Thread.CurrentThread; };
             DateTime end = DateTime.Now.AddSeconds(20);
             while (!form.IsDisposed && DateTime.Now < end)
             {
                 Application.DoEvents();
             }
             Assert.True(form.IsDisposed);
+            Assert.Same(Thread.CurrentThread, exitedOn);
             Assert.False(File.Exists(copy));
         }
     }
