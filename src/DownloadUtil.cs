@@ -89,6 +89,7 @@ namespace MivoTo
                 file.Directory.Create();
             }
             FileStream downloadFile = null;
+            Stream input = null;
             try
             {
                 if (File.Exists(downloadPath))
@@ -111,8 +112,14 @@ namespace MivoTo
                 //获取剩余没有下载的数据
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
                 request.AddRange((int)downloadFile.Length);
-                Stream input = request.GetResponse().GetResponseStream();
+                input = request.GetResponse().GetResponseStream();
                 long file_len = request.GetResponse().ContentLength;
+                // A host that ignores the range sends the whole file, which then replaces the part.
+                if (((HttpWebResponse)request.GetResponse()).StatusCode != HttpStatusCode.PartialContent)
+                {
+                    downloadFile.Close();
+                    downloadFile = new FileStream(tempDownloadPath, FileMode.Create);
+                }
                 int size = input.Read(bytes, 0, bytes.Length);
                 while (size > 0)
                 {
@@ -140,8 +147,12 @@ namespace MivoTo
             }
             catch (Exception args)
             {
-                // On failure the .cfg file is closed and stays in place, so the next call resumes
-                // from it.
+                // On failure the response and the .cfg file are closed, and the .cfg stays in place,
+                // so the next call resumes from it.
+                if (input != null)
+                {
+                    input.Close();
+                }
                 if (downloadFile != null)
                 {
                     downloadFile.Close();

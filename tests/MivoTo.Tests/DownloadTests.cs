@@ -30,8 +30,11 @@ namespace MivoTo.Tests
             Assert.False(File.Exists(DataPath("../resource/YOUR_APP_ID.json")));
         }
 
-        [Fact]
-        public void FailedTryLeavesPartFileThatTheNextTryResumes()
+        /// <summary>The host at /whole ignores the range and sends the whole file, which replaces the part.</summary>
+        [Theory]
+        [InlineData(Host)]
+        [InlineData(Host + "/whole")]
+        public void FailedTryLeavesPartFileThatTheNextTryCompletes(string host)
         {
             byte[] whole = File.ReadAllBytes(Served("sample.png"));
             Directory.CreateDirectory(DataPath("course"));
@@ -39,7 +42,7 @@ namespace MivoTo.Tests
 
             SetHost(NoHost);
             Assert.Equal("", DownloadUtil.DownLoad("/course/sample.png", true));
-            SetHost(Host);
+            SetHost(host);
             Assert.NotEqual("", DownloadUtil.DownLoad("/course/sample.png", true));
             Assert.Equal(whole, File.ReadAllBytes(DataPath("course/sample.png")));
         }
