@@ -188,9 +188,13 @@ namespace MivoTo
                     if (dresult == DialogResult.Yes)
                     {
                         // Answering Yes fetches the resource path again with the same flag and
-                        // plays it. Answering No does nothing.
+                        // plays it, unless the download failed and gave "". Answering No does
+                        // nothing.
                         resPath = FileUtils.getResLocalPath(filePath, true);
-                        FileUtils.playFile(resPath, file["file_exname"].ToString());
+                        if (resPath != "")
+                        {
+                            FileUtils.playFile(resPath, file["file_exname"].ToString());
+                        }
                     }
                 }
                 else {
@@ -277,9 +281,9 @@ namespace MivoTo
             if (colspan == -1)
             {
                 // Spreads the columns evenly across the form width. Example: width 1280, startLeft
-                // 100, 4 columns of 200 gives (1280-200-800)/3 = 93. A rowsize of 1 divides by
-                // zero.
-                colspan = (this.Width - 2 * startLeft - colsize * foldWidth) / (colsize - 1);
+                // 100, 4 columns of 200 gives (1280-200-800)/3 = 93. A single column has no
+                // space between columns.
+                colspan = colsize == 1 ? 0 : (this.Width - 2 * startLeft - colsize * foldWidth) / (colsize - 1);
             }
             //行高默认50
             if (rowspan == -1)
@@ -416,6 +420,12 @@ namespace MivoTo
                     fold.Click += folderOpen_Click;
                     panel1.Controls.Add(fold);
                 }
+            }
+            else
+            {
+                // A folder with no subfolders has no pages.
+                btnPrevPage.Visible = false;
+                btnNextPage.Visible = false;
             }
 
             //获取文件

@@ -96,6 +96,9 @@ namespace MivoTo.Tests
             Application.DoEvents();
             Assert.Equal("第1课", Captions(form)[0]);
 
+            Open(form, "第1课");
+            Assert.False(Get<Button>(form, "btnNextPage").Visible);
+            Click(form, "btnExit");
             Click(form, "btnExit");
             Assert.Equal(RootCaptions, Captions(form));
             Assert.False(Get<Button>(form, "btnExit").Visible);
@@ -113,6 +116,14 @@ namespace MivoTo.Tests
             JObject root = Get<JObject>(form, "root");
             Assert.Equal(4, (int)root["template"]["rowsize"]);
             Assert.Equal(3, (int)root["childs"][0]["template"]["rowsize"]);
+        }
+
+        [Fact]
+        public void OneColumnTemplateStacksFolders()
+        {
+            CourseFolderForm form = ShowKept(LayoutTree.Replace("'rowsize': 3", "'rowsize': 1"));
+            Open(form, "甲");
+            Assert.Equal(12, Items(form).Count(b => b.Left == 100));
         }
 
         [Fact]
@@ -142,6 +153,24 @@ namespace MivoTo.Tests
             Open(form, "图片");
             Open(form, "示例图片");
             Assert.Single(Application.OpenForms.OfType<CoursePicPlayForm>());
+        }
+
+        [Fact]
+        public void FileThatFailsToDownloadOpensNoPlayer()
+        {
+            CourseFolderForm form = Show();
+            Open(form, "图片");
+            SetHost(NoHost);
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                timer.Stop();
+                Form prompt = Application.OpenForms.Cast<Form>().Last();
+                prompt.Controls.OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
+            };
+            timer.Start();
+            Open(form, "示例图片");
+            Assert.Empty(Application.OpenForms.OfType<CoursePicPlayForm>());
         }
 
         [Fact]
