@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
@@ -22,44 +23,44 @@ namespace MivoTo
                 extName = "." + extName;
             }
             extName = extName.ToLower();
-            // Each test is a substring search in the pipe-joined list. The first branch whose list
-            // contains extName wins, so branch order matters.
-            if (".ppt|.pptx".IndexOf(extName) >= 0)
+            // Each test looks for extName as a whole entry of the pipe-joined list, so "." or a
+            // part of an extension matches no branch.
+            if (".ppt|.pptx".Split('|').Contains(extName))
             {
                 CoursePPTPlayForm f = new CoursePPTPlayForm(filePath, extName);
                 f.Show();
             }
-            else if (".mp3".IndexOf(extName) >= 0)
+            else if (".mp3".Split('|').Contains(extName))
             {
                 CourseWmpPlayForm f = new CourseWmpPlayForm(filePath, extName);
                 f.Show();
             }
-            else if (".wav|.wma|.asf".IndexOf(extName) >= 0)
+            else if (".wav|.wma|.asf".Split('|').Contains(extName))
             {
                 CourseAudioPlayForm f = new CourseAudioPlayForm(filePath, extName);
                 f.Show();
             }
-            else if (".mp4|.avi|.rm|.rmvb|.wmv|.mov".IndexOf(extName) >= 0)
+            else if (".mp4|.avi|.rm|.rmvb|.wmv|.mov".Split('|').Contains(extName))
             {
                 CourseVideoPlayForm f = new CourseVideoPlayForm(filePath, extName);
                 f.Show();
             }
-            else if (".xps".IndexOf(extName) >= 0)
+            else if (".xps".Split('|').Contains(extName))
             {
                 CourseWordPlayForm f = new CourseWordPlayForm(filePath, extName);
                 f.Show();
             }
-            else if (".jpg|.jpeg|.png|.bmp".IndexOf(extName) >= 0)
+            else if (".jpg|.jpeg|.png|.bmp".Split('|').Contains(extName))
             {
                 CoursePicPlayForm f = new CoursePicPlayForm(filePath, extName);
                 f.Show();
             }
-            else if (".exe".IndexOf(extName) >= 0)
+            else if (".exe".Split('|').Contains(extName))
             {
                 CourseOtherPlayForm f = new CourseOtherPlayForm(filePath, extName);
                 f.Show();
             }
-            else if (".swf".IndexOf(extName) >= 0)
+            else if (".swf".Split('|').Contains(extName))
             {
                 CourseSwfPlayForm f = new CourseSwfPlayForm(filePath, extName);
                 f.Show();
@@ -190,7 +191,7 @@ namespace MivoTo
             BinaryReader r = new BinaryReader(fs);
             FileStream stream = new FileStream(newFilePath, FileMode.CreateNew);
             byte[] bytes;
-            if (r.PeekChar() != -1)
+            if (fs.Position < fs.Length)
             { //读到文件末尾则退出循环
                 // Copied in 1024-byte chunks until ReadBytes returns an empty array at end of
                 // file.
@@ -214,14 +215,13 @@ namespace MivoTo
         /// <returns></returns>
         public static bool removeDecodeFile(String filePath, String extName)
         {
-            // WipeFile catches its own exceptions, so this returns true even when nothing was
-            // wiped.
+            // WipeFile catches its own exceptions, so success is whether the copy is gone.
             bool isSuccess = false;
             string newFilePath = filePath + extName;
             try
             {
                 WipeFile(newFilePath, 1);
-                isSuccess = true;
+                isSuccess = !File.Exists(newFilePath);
             }
             catch (Exception e)
             {
