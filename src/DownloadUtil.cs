@@ -147,8 +147,8 @@ namespace MivoTo
             }
             catch (Exception args)
             {
-                // On failure the response and the .cfg file are closed, and the .cfg stays in place,
-                // so the next call resumes from it.
+                // On failure the response and the .cfg file are closed, and the .cfg stays in
+                // place, so the next call resumes from it.
                 if (input != null)
                 {
                     input.Close();

@@ -30,7 +30,9 @@ namespace MivoTo.Tests
             Assert.False(File.Exists(DataPath("../resource/YOUR_APP_ID.json")));
         }
 
-        /// <summary>The host at /whole ignores the range and sends the whole file, which replaces the part.</summary>
+        /// <summary>
+        /// The host at /whole ignores the range and sends the whole file, which replaces the part.
+        /// </summary>
         [Theory]
         [InlineData(Host)]
         [InlineData(Host + "/whole")]
