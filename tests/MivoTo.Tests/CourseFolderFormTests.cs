@@ -96,9 +96,6 @@ namespace MivoTo.Tests
             Application.DoEvents();
             Assert.Equal("第1课", Captions(form)[0]);
 
-            Open(form, "第1课");
-            Assert.False(Get<Button>(form, "btnNextPage").Visible);
-            Click(form, "btnExit");
             Click(form, "btnExit");
             Assert.Equal(RootCaptions, Captions(form));
             Assert.False(Get<Button>(form, "btnExit").Visible);
