@@ -64,7 +64,7 @@ namespace MivoTo
             this.Name = "CourseVideoPlayForm";
             this.Text = "CoursePlayForm";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CourseVideoPlayForm_FormClosing);
-            this.Load += new System.EventHandler(this.CoursePlayForm_Load);
+            this.Load += new System.EventHandler(this.CourseVideoPlayForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

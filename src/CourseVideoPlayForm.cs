@@ -37,7 +37,7 @@ namespace MivoTo
             this.extName = extName;
         }
 
-        private void CoursePlayForm_Load(object sender, EventArgs e)
+        private void CourseVideoPlayForm_Load(object sender, EventArgs e)
         {
             
             // libvlc is loaded from a plugins folder under the working directory, so the current
