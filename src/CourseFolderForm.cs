@@ -366,7 +366,7 @@ namespace MivoTo
                     {
                         if (btnFolderBgUrl == "")
                         {
-                            fold.BackgroundImage = Image.FromFile(@FileUtils.getDataRoot("/system/img/btn_folder_default.png"));
+                            fold.BackgroundImage = Image.FromFile(FileUtils.getDataRoot("/system/img/btn_folder_default.png"));
                         }
                     }                            
                     fold.Font = new Font(new FontFamily("微软雅黑"), 16, FontStyle.Bold, GraphicsUnit.Point);
@@ -380,16 +380,16 @@ namespace MivoTo
                     // An item's own btnType overrides the template's. 1 puts the caption on the
                     // button, 2 shows no text, 3 puts the caption in a label under the button. Any
                     // other value leaves the button text unset.
-                    int submeTemplateBtnType = subFold["btnType"] == null ? btnType : Int32.Parse(subFold["btnType"].ToString());
-                    if (submeTemplateBtnType == 1)
+                    int itemBtnType = subFold["btnType"] == null ? btnType : Int32.Parse(subFold["btnType"].ToString());
+                    if (itemBtnType == 1)
                     {
                         fold.Text = subFold["caption"].ToString();
                     }
-                    else if (submeTemplateBtnType == 2)
+                    else if (itemBtnType == 2)
                     {
                         fold.Text = "";
                     }
-                    else if (submeTemplateBtnType == 3)
+                    else if (itemBtnType == 3)
                     {
                         fold.Text = "";
                         Label fold_label = new Label();
@@ -457,16 +457,16 @@ namespace MivoTo
                     fileBtn.Height = file["btnheight"] == null ? foldHeigth : Int32.Parse(file["btnheight"].ToString());
                     fileBtn.Top = topStart;
                     fileBtn.Left = j % colsize * (foldWidth + colspan) + leftStart;
-                    int submeTemplateBtnType = file["btnType"] == null ? btnType : Int32.Parse(file["btnType"].ToString());
-                    if (submeTemplateBtnType == 1)
+                    int itemBtnType = file["btnType"] == null ? btnType : Int32.Parse(file["btnType"].ToString());
+                    if (itemBtnType == 1)
                     {
                         fileBtn.Text = file["info_name"].ToString();
                     }
-                    else if (submeTemplateBtnType == 2)
+                    else if (itemBtnType == 2)
                     {
                         fileBtn.Text = "";
                     }
-                    else if (submeTemplateBtnType == 3)
+                    else if (itemBtnType == 3)
                     {
                         fileBtn.Text = "";
                         Label fold_label = new Label();
@@ -518,8 +518,8 @@ namespace MivoTo
                 // are 23px.
                 int topStart = 750;
                 int width = 60;//圆点间距
-                int fontwidth = 30;
-                int innerwidth = 23;
+                int checkedWidth = 30;
+                int pointWidth = 23;
                 for (int i = 0; i < totalPage; i++)
                 {
                     Button btn = new Button();
@@ -541,12 +541,12 @@ namespace MivoTo
                     if (page == i + 1)
                     {
                         btn.BackgroundImage = Image.FromFile(FileUtils.getDataRoot("/system/img/icon_page_point_checked.png"));
-                        btn.Width = fontwidth;
+                        btn.Width = checkedWidth;
                         btn.Height = btn.Width;
                     }
                     else {
                         btn.BackgroundImage = Image.FromFile(FileUtils.getDataRoot("/system/img/icon_page_point.png"));
-                        btn.Width = innerwidth;
+                        btn.Width = pointWidth;
                         btn.Height = btn.Width;
                     }
                     // Each dot is centred on its slot, whatever its width.
