@@ -22,10 +22,8 @@ namespace MivoTo
             {
                 return "";
             }
-            String subPath = "";
             if (!uri.StartsWith("http://") && !uri.StartsWith("https://"))
             {
-                subPath = ((uri.StartsWith("/") ? "" : "/") + uri).Replace("/", "\\");
                 if (isQiniu)
                 {
                     uri = Properties.Settings.Default.qiniuHost + (uri.StartsWith("/") ? "" : "/") + uri; 
@@ -111,9 +109,8 @@ namespace MivoTo
 
                 //获取剩余没有下载的数据
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
-                request.AddRange((int)downloadFile.Length);
+                request.AddRange(downloadFile.Length);
                 input = request.GetResponse().GetResponseStream();
-                long file_len = request.GetResponse().ContentLength;
                 // A host that ignores the range sends the whole file, which then replaces the part.
                 if (((HttpWebResponse)request.GetResponse()).StatusCode != HttpStatusCode.PartialContent)
                 {

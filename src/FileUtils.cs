@@ -129,10 +129,8 @@ namespace MivoTo
         {
             // DownLoad returns an existing copy without network access and downloads otherwise. It
             // returns "" on failure.
-            String localPath = null;
             //如果本地资源不存在就联网下载
-            localPath = DownloadUtil.DownLoad(subPath, isQiniu);
-            return localPath;
+            return DownloadUtil.DownLoad(subPath, isQiniu);
         }
 
 
