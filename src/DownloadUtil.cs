@@ -110,9 +110,10 @@ namespace MivoTo
                 //获取剩余没有下载的数据
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
                 request.AddRange(downloadFile.Length);
-                input = request.GetResponse().GetResponseStream();
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                input = response.GetResponseStream();
                 // A host that ignores the range sends the whole file, which then replaces the part.
-                if (((HttpWebResponse)request.GetResponse()).StatusCode != HttpStatusCode.PartialContent)
+                if (response.StatusCode != HttpStatusCode.PartialContent)
                 {
                     downloadFile.Close();
                     downloadFile = new FileStream(tempDownloadPath, FileMode.Create);
